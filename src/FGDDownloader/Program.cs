@@ -5,7 +5,7 @@ using MELNEVAN.FGDDownloader.Logic;
 using System.Threading;
 using MELNEVAN.FGDDownloader.Utility;
 using MELNEVAN.FGDDownloader.Properties;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 
 namespace FGDDownloader
 {

@@ -8,7 +8,7 @@ using MELNEVAN.FGDDownloader.Properties;
 using MELNEVAN.FGDDownloader.Utility;
 using MELNEVAN.FGDDownloader.Info;
 using MELNEVAN.FGDDownloader.Web;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 using System.ComponentModel;
 using System.Text;
 using System.Net;

@@ -102,7 +102,7 @@ namespace MELNEVAN.FGDDownloader.Properties {
         }
         
         /// <summary>
-        ///   utf8 に類似した型のローカライズされた文字列を検索します。
+        ///   utf-8 に類似した型のローカライズされた文字列を検索します。
         /// </summary>
         internal static string EncodingCode {
             get {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MELNEVAN.FGDDownloader.Utility;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Info;
 using MELNEVAN.FGDDownloader.Entity;

@@ -1,0 +1,38 @@
+using System.Collections;
+
+namespace MELNEVAN.FGDDownloader.Info
+{
+    /// <summary>
+    /// ファイルリスト更新情報
+    /// </summary>
+    public class FileUpdateInfo : CityUpdateInfo
+    {
+        /// <summary>
+        /// 直前のファイルリストのアイテム
+        /// </summary>
+        private IList meshSelectedItems;
+
+        /// <summary>
+        /// 市区町村チェック有無
+        /// </summary>
+        private bool cityChecked;
+
+        /// <summary>
+        /// 直前のファイルリストのアイテムプロパティ
+        /// </summary>
+        public IList MeshSelectedItems
+        {
+            get { return this.meshSelectedItems; }
+            set { this.meshSelectedItems = value; }
+        }
+
+        /// <summary>
+        /// 市区町村チェック有無プロパティ
+        /// </summary>
+        public bool CityChecked
+        {
+            get { return this.cityChecked; }
+            set { this.cityChecked = value; }
+        }
+    }
+}
