@@ -1,0 +1,31 @@
+using System;
+using System.Net;
+using MELNEVAN.FGDDownloader.Logic;
+using Xunit;
+
+namespace MELNEVAN.FGDDownloader.Tests
+{
+    /// <summary>
+    /// ログイン・ログアウト(代替サービスに対して)
+    /// </summary>
+    public class SignInTests
+    {
+        [Fact]
+        public void LoginReturnsContainerWithSignInCookieAndLogoutIsAnswered()
+        {
+            DownloaderCommonLogic logic = new DownloaderCommonLogic();
+            CookieContainer container = logic.Login(TestService.USER_ID, TestService.PASSWORD);
+
+            CookieCollection cookies = container.GetCookies(new Uri("https://fgd.gsi.go.jp/download/"));
+            Assert.Equal(TestService.USER_ID, cookies["Login"].Value);
+            Assert.NotNull(cookies["PHPSESSID"]);
+            logic.Logout();
+        }
+
+        [Fact]
+        public void LoginWithWrongPasswordFails()
+        {
+            Assert.Throws<WebException>(() => new DownloaderCommonLogic().Login(TestService.USER_ID, "wrong"));
+        }
+    }
+}
