@@ -54,8 +54,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             {
                 // セッション開放
                 WebSelItemAccessor wia = new WebSelItemAccessor(CookieContainer); // 前処理
-                // The accessor is built only for what its constructor does on the session.
-                new WebListFileAccessor(CookieContainer); // 後処理
+                WebListFileAccessor wlfa = new WebListFileAccessor(CookieContainer); // 後処理
 
                 // ファイルリスト画面 - 送信
                 // ファイルリストを表示
@@ -76,7 +75,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                 }
 
                 // ファイルリスト画面 - 受取
-                HtmlAgilityPack.HtmlDocument had = null;
+                HtmlAgilityPack.HtmlDocument had = wlfa.GetFileListGcp(valueList);
 
                 // ファイル名を解析して取得
                 resultList = HtmlUtil.ParseFileName(had);

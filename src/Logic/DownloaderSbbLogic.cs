@@ -116,7 +116,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             {
                 // セッション開放
                 WebSelItemAccessor wia = new WebSelItemAccessor(CookieContainer); // 前処理
-                new WebListFileAccessor(CookieContainer); // 後処理
+                WebListFileAccessor wlfa = new WebListFileAccessor(CookieContainer); // 後処理
 
                 // アイテム選択、ファイルリスト表示
                 // 市町村選択フォーム遷移 - 送信
@@ -134,10 +134,10 @@ namespace MELNEVAN.FGDDownloader.Logic
                 }
 
                 // 市町村一覧を選択値でフィルタ
-                Utility.HtmlUtil.ParseCheckBoxNameByFilterFull(had, valueList);
+                List<string> nameList = Utility.HtmlUtil.ParseCheckBoxNameByFilterFull(had, valueList);
 
                 // ファイルリスト画面 - 受信
-                had = null;
+                had = wlfa.GetFileListSbb(nameList);
 
                 // ファイル名を解析して取得
                 resultList = Utility.HtmlUtil.ParseFileName(had);
@@ -157,7 +157,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             List<string> resultList = new List<string>();
 
             WebSelItemAccessor wia = new WebSelItemAccessor(CookieContainer);
-            new WebListFileAccessor(CookieContainer);
+            WebListFileAccessor wlfa = new WebListFileAccessor(CookieContainer);
 
             foreach (object selected in selectedList)
             {
@@ -172,10 +172,10 @@ namespace MELNEVAN.FGDDownloader.Logic
                     HtmlAgilityPack.HtmlDocument hap = wia.ReqPageSbb(prefNameMatch.Value);
 
                     // 市町村一覧を取得
-                    Utility.HtmlUtil.ParseCheckBoxNameList(hap);
+                    List<string> cityList = Utility.HtmlUtil.ParseCheckBoxNameList(hap);
 
                     // ファイルリスト画面 - 受信
-                    HtmlAgilityPack.HtmlDocument had = null;
+                    HtmlAgilityPack.HtmlDocument had = wlfa.GetFileListSbb(cityList);
 
                     // ファイル名を解析して取得
                     List<string> nameList = Utility.HtmlUtil.ParseFileName(had);

@@ -209,7 +209,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             if (prefs != null)
             {
                 // ロジック：ファイル一覧削除
-                this.logic.FileListDelete10(info.MeshSelectedItems.Count, prefs);
+                this.logic.FileListDelete5(info.MeshSelectedItems.Count, prefs);
             }
 
             // From here on prefs is never null; with no prefecture selected it stays empty, and
