@@ -35,7 +35,7 @@ def make_certificates(state, hosts):
     def openssl(*args):
         subprocess.run(['openssl'] + list(args), check=True, capture_output=True, cwd=state)
     openssl('req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-keyout', 'ca.key', '-out', 'ca.crt',
-            '-days', '30', '-subj', '/CN=Download service stand-in CA')
+            '-days', '30', '-subj', '/CN=Download service stand-in CA ' + secrets.token_hex(4))
     openssl('req', '-newkey', 'rsa:2048', '-nodes', '-keyout', 'host.key', '-out', 'host.csr',
             '-subj', '/CN=' + hosts[0])
     with open(os.path.join(state, 'host.ext'), 'w') as f:

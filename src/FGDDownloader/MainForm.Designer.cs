@@ -180,9 +180,8 @@ namespace FGDDownloader
             // 
             // downloadPage2500
             // 
-            this.downloadPage2500.Location = new System.Drawing.Point(3, 3);
+            this.downloadPage2500.Dock = System.Windows.Forms.DockStyle.Fill;
             this.downloadPage2500.Name = "downloadPage2500";
-            this.downloadPage2500.Size = new System.Drawing.Size(740, 360);
             this.downloadPage2500.TabIndex = 0;
             // 
             // tabPageDem
@@ -195,9 +194,8 @@ namespace FGDDownloader
             // 
             // downloadPageDem
             // 
-            this.downloadPageDem.Location = new System.Drawing.Point(3, 3);
+            this.downloadPageDem.Dock = System.Windows.Forms.DockStyle.Fill;
             this.downloadPageDem.Name = "downloadPageDem";
-            this.downloadPageDem.Size = new System.Drawing.Size(740, 360);
             this.downloadPageDem.TabIndex = 0;
             // 
             // tabPageDem10
@@ -210,9 +208,8 @@ namespace FGDDownloader
             // 
             // downloadPageDem10
             // 
-            this.downloadPageDem10.Location = new System.Drawing.Point(3, 3);
+            this.downloadPageDem10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.downloadPageDem10.Name = "downloadPageDem10";
-            this.downloadPageDem10.Size = new System.Drawing.Size(740, 360);
             this.downloadPageDem10.TabIndex = 0;
             // 
             // tabPageGcp
@@ -225,9 +222,8 @@ namespace FGDDownloader
             // 
             // downloadPageGcp
             // 
-            this.downloadPageGcp.Location = new System.Drawing.Point(3, 3);
+            this.downloadPageGcp.Dock = System.Windows.Forms.DockStyle.Fill;
             this.downloadPageGcp.Name = "downloadPageGcp";
-            this.downloadPageGcp.Size = new System.Drawing.Size(740, 360);
             this.downloadPageGcp.TabIndex = 0;
             // 
             // tabPageSbb
@@ -240,9 +236,8 @@ namespace FGDDownloader
             // 
             // downloadPageSbb
             // 
-            this.downloadPageSbb.Location = new System.Drawing.Point(3, 3);
+            this.downloadPageSbb.Dock = System.Windows.Forms.DockStyle.Fill;
             this.downloadPageSbb.Name = "downloadPageSbb";
-            this.downloadPageSbb.Size = new System.Drawing.Size(740, 360);
             this.downloadPageSbb.TabIndex = 0;
             // 
             // lblSaveDir
