@@ -6,6 +6,7 @@ certificate that a CA made at start signs (STATE/ca.crt, to be trusted with cert
 answers the pages that the program's Web accessors ask for, from the data in stubs/data:
 sign-in (index.php, enquete.php, LogOut.php), cities (Ajax/city.php), mountain areas
 (Ajax/mt.php), the file lists and selection pages (list.php) and the files (export_file.php).
+Prefectures of the program's list that the data leave out get one city and one file of each kind.
 Each session keeps its 2500 and DEM (height 1 and 2) file lists, which list requests add to and
 delete requests remove from by index; GCP and SBB lists show what the request chose.
 
@@ -19,7 +20,29 @@ from urllib.parse import parse_qs, urlsplit
 HERE = os.path.dirname(os.path.abspath(__file__))
 DATA = json.load(open(os.path.join(HERE, 'data', 'service.json'), encoding='utf-8'))
 FILES_DIR = os.path.join(HERE, 'data', 'files')
-FILE_IDS = {name: str(i + 1) for i, name in enumerate(sorted(os.listdir(FILES_DIR)))}
+
+
+def add_missing_prefectures():
+    """Gives each prefecture of the program's list (DownloaderConst.LIST_PREF) that the data leave
+    out one city with one 2500 file, one DEM 5 m and one DEM 10 m file and one GCP file; returns
+    the names of those files, whose content the service makes as it sends them."""
+    source = open(os.path.join(HERE, '..', 'src', 'Const', 'DownloaderConst.cs'), encoding='utf-8').read()
+    made = []
+    for code, name in re.findall(r'ListBoxItemEntity\("(\d+)", "([^"]+)"\)', source):
+        stem = '%02d-20240101.xml' % int(code)
+        for kind, key, file_name, entry in (
+                ('map2500', name, 'FG-GML-ALL-' + stem, {name[-1] + '庁所在地': ['FG-GML-ALL-' + stem]}),
+                ('dem5', name, 'FG-GML-DEM5A-' + stem, ['FG-GML-DEM5A-' + stem]),
+                ('dem10', name, 'FG-GML-DEM10B-' + stem, ['FG-GML-DEM10B-' + stem]),
+                ('gcp', code, 'GCP-' + stem, {'name': name, 'files': ['GCP-' + stem]})):
+            if key not in DATA[kind]:
+                DATA[kind][key] = entry
+                made.append(file_name)
+    return made
+
+
+MADE_FILES = set(add_missing_prefectures())
+FILE_IDS = {name: str(i + 1) for i, name in enumerate(sorted(os.listdir(FILES_DIR)) + sorted(MADE_FILES))}
 SESSIONS = {}  # session id -> {'user': id or None, 'lists': {key: [file names]}}
 LOCK = threading.Lock()
 
@@ -125,6 +148,10 @@ class Handler(BaseHTTPRequestHandler):
                 name = form.get('filename', '')
                 if FILE_IDS.get(name) != form.get('fileno'):
                     return self.reply(404, 'no such file')
+                if name in MADE_FILES:
+                    stem = name[:-len('.xml')]
+                    return self.reply(200, '<Dataset name="%s">stand-in data for %s</Dataset>\n' % (stem, stem),
+                                      'application/octet-stream')
                 with open(os.path.join(FILES_DIR, name), 'rb') as f:
                     return self.reply(200, f.read(), 'application/octet-stream')
         self.reply(404, 'not found')
