@@ -4,8 +4,9 @@
 It is reached as an HTTP proxy: it answers CONNECT for the service's host with TLS under a
 certificate that a CA made at start signs (STATE/ca.crt, to be trusted with cert-sync), and then
 answers the pages that the program's Web accessors ask for, from the data in stubs/data:
-sign-in (index.php, enquete.php, LogOut.php), cities (Ajax/city.php), mountain areas
-(Ajax/mt.php), the file lists and selection pages (list.php) and the files (export_file.php).
+sign-in (index.php, then enquete.php with the same user ID, LogOut.php), cities (Ajax/city.php),
+mountain areas (Ajax/mt.php), the file lists and selection pages (list.php) and the files
+(export_file.php).
 Prefectures of the program's list that the data leave out get one city and one file of each kind.
 Each session keeps its 2500 and DEM (height 1 and 2) file lists, which list requests add to and
 delete requests remove from by index; GCP and SBB lists show what the request chose.
@@ -43,7 +44,7 @@ def add_missing_prefectures():
 
 MADE_FILES = set(add_missing_prefectures())
 FILE_IDS = {name: str(i + 1) for i, name in enumerate(sorted(os.listdir(FILES_DIR)) + sorted(MADE_FILES))}
-SESSIONS = {}  # session id -> {'user': id or None, 'lists': {key: [file names]}}
+SESSIONS = {}  # session id -> {'signed': id or None, 'user': id after enquete.php, 'lists': {key: [file names]}}
 LOCK = threading.Lock()
 
 
@@ -134,7 +135,9 @@ class Handler(BaseHTTPRequestHandler):
                 return self.login(session, form)
             if path in ('/enquete.php', '/LogOut.php'):
                 if path == '/LogOut.php' and session:
-                    session['user'] = None
+                    session['user'] = session['signed'] = None
+                if path == '/enquete.php' and session and form.get('login') == 'ログイン':
+                    session['user'] = session['signed'] if form.get('UserId') == session['signed'] else None
                 return self.reply(200, '<html><body>OK</body></html>')
             if path == '/Ajax/city.php':
                 return self.reply(200, ','.join(DATA['map2500'].get(form.get('pref'), {})))
@@ -159,11 +162,11 @@ class Handler(BaseHTTPRequestHandler):
     def login(self, session, form):
         if session is None:
             sid = secrets.token_hex(16)
-            session = SESSIONS[sid] = {'user': None, 'lists': {}}
+            session = SESSIONS[sid] = {'signed': None, 'user': None, 'lists': {}}
             return self.reply(200, '<html><body>login</body></html>', cookies=['PHPSESSID=' + sid])
         user = form.get('UserId')
         if user is not None and DATA['accounts'].get(user) == form.get('Password'):
-            session['user'] = user
+            session['signed'] = user
             return self.reply(200, '<html><body>welcome</body></html>', cookies=['Login=' + user])
         self.reply(200, '<html><body>ユーザIDまたはパスワードが違います</body></html>')
 

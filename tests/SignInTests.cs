@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using MELNEVAN.FGDDownloader.Const;
 using MELNEVAN.FGDDownloader.Logic;
 using Xunit;
 
@@ -19,6 +20,8 @@ namespace MELNEVAN.FGDDownloader.Tests
             CookieCollection cookies = container.GetCookies(new Uri("https://fgd.gsi.go.jp/download/"));
             Assert.Equal(TestService.USER_ID, cookies["Login"].Value);
             Assert.NotNull(cookies["PHPSESSID"]);
+            // 認証(enquete.php)まで済んだセッションだけがファイル一覧を受け取る
+            Assert.NotEmpty(new DownloaderGcpLogic(container).CreateListFile(new[] { DownloaderConst.LIST_PREF[12] }));
             logic.Logout();
         }
 

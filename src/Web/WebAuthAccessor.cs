@@ -33,11 +33,11 @@ namespace MELNEVAN.FGDDownloader.Web
         /// <param name="userId">ユーザID</param>
         public void ReqAuth(string userId)
         {
-            // User id and login flag are formatted as one "name=value&name=value" string and
-            // URL-encoded whole. That string is then sent through the string form of ReqPageHtml,
+            // User id and login flag are formatted as one "name=value&name=value" string, each
+            // value URL-encoded. That string is then sent through the string form of ReqPageHtml,
             // not a collection.
-            string param = HttpUtility.UrlEncode(string.Format("{0}={1}&{2}={3}",
-                NAME_USER_ID, userId, NAME_LOGIN, VALUE_LOGIN));
+            string param = string.Format("{0}={1}&{2}={3}",
+                NAME_USER_ID, HttpUtility.UrlEncode(userId), NAME_LOGIN, HttpUtility.UrlEncode(VALUE_LOGIN));
 
             ReqPageHtml(param);
         }
