@@ -18,13 +18,14 @@ namespace MELNEVAN.FGDDownloader.Tests
             return doc;
         }
 
-        /// <summary>ダウンロードボタンの番号は、空白でない名前に順に付く</summary>
+        /// <summary>各行のダウンロードボタンの番号はその行の名前に付き、名前が空白の行は除かれる</summary>
         private const string LIST_PAGE =
             "<input type=\"checkbox\" name=\"del\" value=\"a.xml\"><input type=\"hidden\" name=\"DLFile0\" value=\" a.xml \">" +
+            "<input type=\"button\" value=\"ダウンロード\" onclick=\"download(this, 3)\">" +
             "<input type=\"checkbox\" name=\"del\" value=\" \"><input type=\"hidden\" name=\"DLFile0\" value=\"\">" +
+            "<input type=\"button\" value=\"ダウンロード\" onclick=\"download(this, 7)\">" +
             "<input type=\"checkbox\" value=\"unnamed\">" +
             "<input type=\"checkbox\" name=\"del\" value=\"b.xml\"><input type=\"hidden\" name=\"DLFile0\" value=\"b.xml\">" +
-            "<input type=\"button\" value=\"ダウンロード\" onclick=\"download(this, 3)\">" +
             "<input type=\"button\" value=\"ダウンロード\" onclick=\"other(this, 9)\">" +
             "<input type=\"button\" value=\"削除\" onclick=\"download(this, 8)\">" +
             "<input type=\"button\" value=\"ダウンロード\" onclick=\"download(this, 12)\">";

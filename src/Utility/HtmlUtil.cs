@@ -55,9 +55,8 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 先にすべての入力部分を取ってくる
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
 
-            // SelectNodes returns null when the page has no checkboxes, so this loop would throw
-            // rather than return an empty list.
-            foreach (HtmlNode node in nodes)
+            // SelectNodes returns null when the page has no checkboxes, which gives an empty list.
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 // Every checkbox must carry an id attribute, otherwise the indexer yields null and
                 // .Value throws.
@@ -87,16 +86,16 @@ namespace MELNEVAN.FGDDownloader.Utility
 
             // The checkbox pass must come before the button pass, because the second pass appends
             // to entries by index.
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 // Checkboxes without a name attribute are skipped explicitly, but a "del" checkbox
                 // must also have a value attribute.
                 if (node.Attributes["name"] != null && node.Attributes["name"].Value.Equals("del"))
                 {
                     string value = node.Attributes["value"].Value;
-                    // Blank values are skipped, which shifts the pairing below: the nth download
-                    // button then pairs with the nth non-blank value.
-                    if(!string.IsNullOrWhiteSpace(value)) parseList.Add(value);
+                    // Blank values keep their place, so that the nth download button pairs with
+                    // the nth checkbox; they are dropped after the pairing.
+                    parseList.Add(value);
                 }                
             }
             
@@ -123,7 +122,7 @@ namespace MELNEVAN.FGDDownloader.Utility
                         value = Regex.Replace(value, @"[^\d]", string.Empty);
                         // The result has the form value:digits. For example, "abc" with "12"
                         // becomes "abc:12".
-                        parseList[count] = parseList[count] + ":" + value;
+                        if (!string.IsNullOrWhiteSpace(parseList[count])) parseList[count] = parseList[count] + ":" + value;
                         count++;
                     }
                 }
@@ -131,6 +130,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             
 
             // Values left without a matching button keep no ":" suffix.
+            parseList.RemoveAll(string.IsNullOrWhiteSpace);
             return parseList;
         }
 
@@ -149,7 +149,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
 
             // name属性がない場合は除外する
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 // Checkboxes without a name are skipped, because the name is what gets returned.
                 // The id is still read without a null check.
@@ -183,7 +183,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 先にすべてのinput要素を取ってくる
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
 
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string id = node.Attributes["id"].Value;
                 // This keeps prefecture-level ids of exactly two dash-separated numbers with no E
@@ -220,7 +220,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 先にすべてのinput要素を取ってくる
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
 
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string id = node.Attributes["id"].Value;
                 // prefId is inserted as raw regex text. The id must be checkbox, then prefId, then
@@ -255,7 +255,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 先にすべてのinput要素を取ってくる
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
 
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string id = node.Attributes["id"].Value;
                 // This works like the city parse one level deeper. cityId is used as a regex
@@ -292,14 +292,14 @@ namespace MELNEVAN.FGDDownloader.Utility
             HtmlNodeCollection nodes = doc.DocumentNode.SelectNodes("//input[@name=\"DLFile0\"]");
 
             // ファイル名の前後の空白を除いて、リストに放り込んでおく
-            foreach (HtmlNode node in nodes)
+            foreach (HtmlNode node in nodes ?? Enumerable.Empty<HtmlNode>())
             {
                 // The attribute is looked up as "Value". HtmlAgilityPack stores attribute names in
                 // lower case, and here a missing attribute throws.
                 string filename = node.Attributes["Value"].Value;
-                // Names are trimmed before storage, and blank ones are skipped, which shifts the
-                // positional pairing with the buttons below.
-                if (!string.IsNullOrWhiteSpace(filename)) parseList.Add(filename.Trim());
+                // Names are trimmed before storage; blank ones keep their place for the positional
+                // pairing with the buttons below and are dropped after it.
+                parseList.Add(filename.Trim());
             }
 
             // This uses the same positional pairing as ParseCheckBoxNameList, giving
@@ -318,14 +318,14 @@ namespace MELNEVAN.FGDDownloader.Utility
                         // Every digit in onclick is concatenated into one string, not only the
                         // first argument.
                         value = Regex.Replace(value, @"[^\d]", string.Empty);
-                        parseList[count] = parseList[count] + ":" + value;
+                        if (parseList[count].Length > 0) parseList[count] = parseList[count] + ":" + value;
                         count++;
                     }
                 }
             }
 
-            // The list is empty only if DLFile0 inputs exist but all are blank. If none exist at
-            // all, SelectNodes returns null and the loop throws.
+            // The list is empty when no DLFile0 input holds a name.
+            parseList.RemoveAll(string.IsNullOrEmpty);
             return parseList;
         }
     }
