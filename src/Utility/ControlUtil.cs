@@ -41,9 +41,8 @@ namespace MELNEVAN.FGDDownloader.Utility
             // list box.
             SendMessage(listBox.Handle, LB_SETSEL, 1, -1);
             // Setting index 0 through SetSelected makes the managed selection state catch up after
-            // the raw message. It throws if the list is empty, because index 0 does not exist
-            // then.
-            listBox.SetSelected(0, true);
+            // the raw message. An empty list has no index 0, so nothing is set then.
+            if (listBox.Items.Count > 0) listBox.SetSelected(0, true);
 
             // 画面描画の抑制を解除
             listBox.EndUpdate();
