@@ -183,7 +183,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     // ファイルダウンロード - 受信
                     // ファイルを出力
                     using (FileStream fs
-                        = new FileStream(prefFilePath, FileMode.Create, FileAccess.Write, FileShare.Write, respbyte.Length, true))
+                        = new FileStream(prefFilePath, FileMode.Create, FileAccess.Write, FileShare.Write, Math.Max(respbyte.Length, 1), true))
                     {
                         // The whole response is held in memory and written in one call.
                         fs.Write(respbyte, 0, respbyte.Length);

@@ -141,11 +141,10 @@ namespace MELNEVAN.FGDDownloader.UserControls
             pboxLoadingCity.Visible = true;
 
             CityUpdateInfo info = new CityUpdateInfo();
-            // The live selection collections are handed to the worker rather than copied, so they
-            // must not change while it runs; the controls disabled above keep the user from
-            // altering them until completion.
-            info.PrefSelectedItems = listBoxPref.SelectedItems;
-            info.CitySelectedItems = listBoxCity.SelectedItems;
+            // Copies of the selections are handed to the worker, which must not read the list
+            // boxes from its own thread.
+            info.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+            info.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
             // RunWorkerAsync throws InvalidOperationException if this worker is still busy, so the
             // update button stays disabled until RunWorkerCompleted re-enables it.
             bgwCityUpdate.RunWorkerAsync(info);
@@ -176,8 +175,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
             pboxLoadingFile.Visible = true;
 
             FileUpdateInfo info = new FileUpdateInfo();
-            info.PrefSelectedItems = listBoxPref.SelectedItems;
-            info.CitySelectedItems = listBoxCity.SelectedItems;
+            info.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+            info.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
             bgwFileUpdate.RunWorkerAsync(info);
         }
 

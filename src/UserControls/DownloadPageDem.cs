@@ -133,7 +133,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
             // 非同期処理用パラメータを準備
             FileUpdateInfo info = new FileUpdateInfo();
-            info.PrefSelectedItems = this.listBoxPref.SelectedItems;
+            info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
             // All items of the file list, not the selection, which are the files of the previous
             // update; DoWork reads only their count.
             info.MeshSelectedItems = this.listBoxFile.Items;

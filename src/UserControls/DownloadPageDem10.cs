@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -92,7 +93,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             pboxLoadingArea.Visible = true;
 
             FileUpdateInfo fileUpdateInfo = new FileUpdateInfo();
-            fileUpdateInfo.PrefSelectedItems = listBoxPref.SelectedItems;
+            fileUpdateInfo.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
             // Live collection; DoWork reads only its Count, which is still the previous result's
             // file count.
             fileUpdateInfo.MeshSelectedItems = listBoxFile.Items;

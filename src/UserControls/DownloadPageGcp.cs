@@ -134,9 +134,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
             // 非同期処理用パラメータを準備
             FileUpdateInfo info = new FileUpdateInfo();
-            // The live selection of the prefecture list goes to the worker; it holds still only
-            // because the list was just disabled.
-            info.PrefSelectedItems = this.listBoxPref.SelectedItems;
+            // A copy of the prefecture list's selection goes to the worker.
+            info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
 
             // 実行
             bgwFileUpdate.RunWorkerAsync(info);

@@ -100,10 +100,10 @@ namespace MELNEVAN.FGDDownloader.UserControls
             pboxLoadingCity.Visible = true;
 
             CityUpdateInfo data = new CityUpdateInfo();
-            // These are the list box's live selection collections, not copies. They stay stable
-            // only because the list boxes are disabled until the worker completes.
-            data.PrefSelectedItems = listBoxPref.SelectedItems;
-            data.CitySelectedItems = listBoxCity.SelectedItems;
+            // Copies of the list boxes' selections, which the worker must not read from its own
+            // thread.
+            data.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+            data.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
 
             bgwCityUpdate.RunWorkerAsync(data);
         }
@@ -153,8 +153,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
             pboxLoadingFile.Visible = true;
 
             FileUpdateInfo data = new FileUpdateInfo();
-            data.PrefSelectedItems = listBoxPref.SelectedItems;
-            data.CitySelectedItems = listBoxCity.SelectedItems;
+            data.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+            data.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
             data.CityChecked = checkBoxCity.Checked;
 
             bgwFileUpdate.RunWorkerAsync(data);
@@ -187,7 +187,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
             checkBoxCity.Enabled = enabled;
             listBoxPref.Enabled = enabled;
-            listBoxCity.Enabled = enabled;
+            listBoxCity.Enabled = enabled && checkBoxCity.Checked;
             listBoxFile.Enabled = enabled;
 
             buttonFileUpdate.Enabled = enabled;
