@@ -1,4 +1,3 @@
-using System.Net;
 using System.Collections.Specialized;
 
 namespace MELNEVAN.FGDDownloader.Web
@@ -31,7 +30,6 @@ namespace MELNEVAN.FGDDownloader.Web
         {
             // Only the logout name/value pair is posted. This accessor passes null to the base
             // instead of a shared cookie container.
-            CookieContainer container = new CookieContainer();
             NameValueCollection values = new NameValueCollection();
             values.Add(NAME_LOGOUT, VALUE_LOGOUT);
             ReqPage(values);

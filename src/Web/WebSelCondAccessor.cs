@@ -34,8 +34,9 @@ namespace MELNEVAN.FGDDownloader.Web
         public HtmlAgilityPack.HtmlDocument ReqPage2500()
         {
             NameValueCollection values = new NameValueCollection();
-            // Download type "1" requests the 2500 data. The DEM requests on this page use "5".
-            values.Add(NAME_DL_TYPE, "1");
+            // This download type requests the 2500 data. The DEM requests on this page use the DEM
+            // type.
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_2500);
             return ReqPageHtml(values);
         }
 
@@ -64,7 +65,7 @@ namespace MELNEVAN.FGDDownloader.Web
         public HtmlAgilityPack.HtmlDocument ReqPageDem()
         {
             NameValueCollection values = new NameValueCollection();
-            values.Add(NAME_DL_TYPE, "5");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_DEM);
             return ReqPageHtml(values);
         }
 
@@ -76,9 +77,8 @@ namespace MELNEVAN.FGDDownloader.Web
         public HtmlAgilityPack.HtmlDocument ReqPageDem(string pref)
         {
             NameValueCollection values = new NameValueCollection();
-            // The DEM type "5" is sent again together with the prefecture code in the same
-            // request.
-            values.Add(NAME_DL_TYPE, "5");
+            // The DEM type is sent again together with the prefecture code in the same request.
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_DEM);
             values.Add(NAME_PREF, pref);
             return ReqPageHtml(values);
         }

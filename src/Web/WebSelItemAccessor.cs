@@ -155,10 +155,10 @@ namespace MELNEVAN.FGDDownloader.Web
         public HtmlAgilityPack.HtmlDocument ReqPageGcp()
         {
             NameValueCollection values = new NameValueCollection();
-            // An empty download format is posted with type "2" for base map data. The elevation
-            // mesh requests below use type "3".
+            // An empty download format is posted with the GCP download type. The requests below
+            // use the SBB type.
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "2");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_GCP);
             return ReqPageHtml(values);
         }
 
@@ -170,7 +170,7 @@ namespace MELNEVAN.FGDDownloader.Web
         {
             NameValueCollection values = new NameValueCollection();
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "3");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_SBB);
             return ReqPageHtml(values);
         }
 
@@ -183,7 +183,7 @@ namespace MELNEVAN.FGDDownloader.Web
         {
             NameValueCollection values = new NameValueCollection();
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "3");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_SBB);
             values.Add(NAME_PREF, pref);
             return ReqPageHtml(values);
         }
