@@ -139,9 +139,9 @@ namespace MELNEVAN.FGDDownloader.Logic
             HtmlAgilityPack.HtmlDocument had = null;
             // Each request replaces had, so only the last prefecture's page is parsed; with no
             // usable items had stays null when it is parsed.
-            foreach (KeyValuePair<string, List<string>> paris in dic)
+            foreach (KeyValuePair<string, List<string>> pair in dic)
             {
-                had = wlfa.GetFileList(paris.Key, paris.Value);
+                had = wlfa.GetFileList(pair.Key, pair.Value);
             }
 
             // ファイル一覧 - 受信

@@ -101,17 +101,13 @@ namespace MELNEVAN.FGDDownloader.Logic
 
             StringBuilder sb = new StringBuilder();
 
-            foreach (KeyValuePair<string, ICollection<string>> paris in info.FileNameDic)
+            foreach (KeyValuePair<string, ICollection<string>> pair in info.FileNameDic)
             {
-                string key = paris.Key;
-
-                // Each value must be a LinkedList<string>, or this cast throws.
-                LinkedList<string> list = (LinkedList<string>)paris.Value;
-                foreach (string value in list)
+                foreach (string value in pair.Value)
                 {
                     // Every target is logged as "key,value" on its own line before any download
                     // starts.
-                    sb.Append(key).Append(",").Append(value).Append(Environment.NewLine);
+                    sb.Append(pair.Key).Append(",").Append(value).Append(Environment.NewLine);
                 }
             }
 
@@ -119,11 +115,9 @@ namespace MELNEVAN.FGDDownloader.Logic
 
             // ファイルリストの取得
             int count = 0;
-            foreach (KeyValuePair<string, ICollection<string>> paris in info.FileNameDic)
+            foreach (KeyValuePair<string, ICollection<string>> pair in info.FileNameDic)
             {
-                string prefStr = paris.Key;
-
-                LinkedList<string> list = (LinkedList<string>)paris.Value;
+                string prefStr = pair.Key;
 
                 // ファイルリストをダウンロード
                 if (e.Cancel)
@@ -133,7 +127,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     break;
                 }
 
-                foreach (string value in list)
+                foreach (string value in pair.Value)
                 {
                     // 値からファイルパスをに分解
                     // L-07-LAS: UY512440.laz:/F50_2020/80372020/MergedLAS/UY512440.laz

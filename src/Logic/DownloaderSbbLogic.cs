@@ -61,9 +61,9 @@ namespace MELNEVAN.FGDDownloader.Logic
             {
                 // One fetched page is filtered again for each selected prefecture, so the
                 // selection does not cause any more requests.
-                ListBoxItemEntity firstListEntity = (ListBoxItemEntity)selected;
+                ListBoxItemEntity selectedEntity = (ListBoxItemEntity)selected;
                 List<ListBoxItemEntity> list =
-                    Utility.HtmlUtil.ParseTextSbbCity(hap, firstListEntity.Value);
+                    Utility.HtmlUtil.ParseTextSbbCity(hap, selectedEntity.Value);
 
                 foreach (ListBoxItemEntity cityEntity in list) 
                 {
@@ -71,15 +71,15 @@ namespace MELNEVAN.FGDDownloader.Logic
                         = Utility.HtmlUtil.ParseTextSbbCityUnderCity(hap, cityEntity.Value);
                     if (subList.Count > 0)
                     {
-                        foreach (ListBoxItemEntity fileListEntity in subList)
+                        foreach (ListBoxItemEntity subEntity in subList)
                         {
                             // 表示名 - 選択項目表示名 - 市町村表示名 - 下位項目表示名
                             ListBoxItemEntity entity = new ListBoxItemEntity();
                             // An item that has sub-items is replaced by its sub-items, each
                             // keeping the full three-part name.
-                            entity.Name = firstListEntity.Name + " - " + cityEntity.Name + " - " +fileListEntity.Name;
+                            entity.Name = selectedEntity.Name + " - " + cityEntity.Name + " - " +subEntity.Name;
                             // 値 - 下位項目値
-                            entity.Value = fileListEntity.Value; 
+                            entity.Value = subEntity.Value; 
                             resultList.Add(entity);
                         }
                         // Continue skips the fallback that adds the parent item itself.
@@ -89,7 +89,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     {
                         // 通常は2つの項目の文字列を結合する
                         ListBoxItemEntity entity = new ListBoxItemEntity();
-                        entity.Name = firstListEntity.Name + " - " + cityEntity.Name;
+                        entity.Name = selectedEntity.Name + " - " + cityEntity.Name;
                         entity.Value = cityEntity.Value;
 
                         resultList.Add(entity);
