@@ -10,7 +10,7 @@ namespace MELNEVAN.FGDDownloader.Info
         /// <summary>
         /// 直前のファイルリストのアイテム
         /// </summary>
-        private IList meshSelectedItems;
+        private IList prevFileItems;
 
         /// <summary>
         /// 市区町村チェック有無
@@ -20,10 +20,10 @@ namespace MELNEVAN.FGDDownloader.Info
         /// <summary>
         /// 直前のファイルリストのアイテムプロパティ
         /// </summary>
-        public IList MeshSelectedItems
+        public IList PrevFileItems
         {
-            get { return this.meshSelectedItems; }
-            set { this.meshSelectedItems = value; }
+            get { return this.prevFileItems; }
+            set { this.prevFileItems = value; }
         }
 
         /// <summary>

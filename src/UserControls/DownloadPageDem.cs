@@ -136,7 +136,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
             // All items of the file list, not the selection, which are the files of the previous
             // update; DoWork reads only their count.
-            info.MeshSelectedItems = this.listBoxFile.Items;
+            info.PrevFileItems = this.listBoxFile.Items;
 
             // 実行
             bgwFileUpdate.RunWorkerAsync(info);
@@ -209,7 +209,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             if (prefs != null)
             {
                 // ロジック：ファイル一覧削除
-                this.logic.FileListDelete5(info.MeshSelectedItems.Count, prefs);
+                this.logic.FileListDelete5(info.PrevFileItems.Count, prefs);
             }
 
             // From here on prefs is never null; with no prefecture selected it stays empty, and

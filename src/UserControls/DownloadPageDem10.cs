@@ -96,7 +96,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             fileUpdateInfo.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
             // Live collection; DoWork reads only its Count, which is still the previous result's
             // file count.
-            fileUpdateInfo.MeshSelectedItems = listBoxFile.Items;
+            fileUpdateInfo.PrevFileItems = listBoxFile.Items;
          
             bgwFileUpdate.RunWorkerAsync(fileUpdateInfo);
         }
@@ -149,7 +149,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             // listed by it are handed to FileListDelete10 before the new list is built.
             if (prefs != null)
             {
-                logic.FileListDelete10(fileUpdateInfo.MeshSelectedItems.Count, prefs);
+                logic.FileListDelete10(fileUpdateInfo.PrevFileItems.Count, prefs);
             }
             prefs = "";
             

@@ -180,10 +180,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
         private void SetContolsEnabled(bool enabled)
         {
             // MasterForm must be a MainForm, or these casts throw InvalidCastException.
-            Control mf = this.MasterForm;
-
-            ((MainForm)mf).ToolStrpMenuItemLogout.Enabled = enabled;
-            ((MainForm)mf).BtnDownload.Enabled = enabled;
+            ((MainForm)this.MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
+            ((MainForm)this.MasterForm).BtnDownload.Enabled = enabled;
 
             checkBoxCity.Enabled = enabled;
             listBoxPref.Enabled = enabled;
